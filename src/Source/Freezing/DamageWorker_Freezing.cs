@@ -13,7 +13,6 @@ namespace Freezing
             {
                 Find.TickManager.slower.SignalForceNormalSpeedShort();
             }
-            Map map = victim.Map;
             DamageResult damageResult = base.Apply(dinfo, victim);
             return damageResult;
         }
