@@ -13,8 +13,7 @@ namespace Freezing
             {
                 Find.TickManager.slower.SignalForceNormalSpeedShort();
             }
-            DamageResult damageResult = base.Apply(dinfo, victim);
-            return damageResult;
+            return base.Apply(dinfo, victim);
         }
 
         public override void ExplosionAffectCell(Explosion explosion, IntVec3 c, List<Thing> damagedThings, List<Thing> ignoredThings, bool canThrowMotes)
