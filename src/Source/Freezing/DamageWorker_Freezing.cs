@@ -21,8 +21,7 @@ namespace Freezing
             base.ExplosionAffectCell(explosion, c, damagedThings, ignoredThings, canThrowMotes);
             float amount = 1f;
             IntVec3 vector = explosion.Position;
-            bool flag = c.InBounds(explosion.Map);
-            if (flag)
+            if (c.InBounds(explosion.Map))
             {
                 float lengthHorizontal = (vector - c).LengthHorizontal;
                 float depth = 1f - lengthHorizontal / explosion.radius;
