@@ -31,7 +31,15 @@ namespace Verse
 	public class DamageWorker_AddInjury
 	{
 		public class DamageResult { public float totalDamageDealt; }
-		public virtual DamageResult Apply(DamageInfo dinfo, Thing victim) { DamageResult result = new(); if (victim is Pawn pawn) ApplySpecialEffectsToPart(pawn, dinfo.Amount, dinfo, result); return result; }
+		public virtual DamageResult Apply(DamageInfo dinfo, Thing victim)
+		{
+			DamageResult result = new();
+			if (victim is Pawn pawn)
+			{
+				ApplySpecialEffectsToPart(pawn, dinfo.Amount, dinfo, result);
+			}
+			return result;
+		}
 		public virtual void ExplosionAffectCell(Explosion explosion, IntVec3 c, List<Thing> damagedThings, List<Thing> ignoredThings, bool canThrowMotes) { }
 		protected virtual void ApplySpecialEffectsToPart(Pawn pawn, float totalDamage, DamageInfo dinfo, DamageResult result) { }
 		protected void FinalizeAndAddInjury(Pawn pawn, float totalDamage, DamageInfo dinfo, DamageResult result) => result.totalDamageDealt += totalDamage;
